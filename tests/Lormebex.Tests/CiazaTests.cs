@@ -163,5 +163,38 @@ namespace Lormebex.Tests {
 			data.GetData(page);
 			return data.FillRender(new Render()).ToString();
 		}
+
+		[Fact]
+		public void ModulPokazujeStroneZDomyslnymiDanymi() {
+			Ciaza8Module modul = new Ciaza8Module();
+			Page1 page = (Page1)modul.control.Controls[0];
+			Assert.Equal(DateTime.Today, page.OstatniaMiesiaczka.Value.Date);
+			Assert.True(page.radioButtonMiesiaczka.Checked);
+			Assert.Equal(1, (int)page.CiazaNumer.Value);
+			modul.Dispose(true);
+		}
+
+		[Fact]
+		public void CiazaMnogaTrafiaDoWartosciBadania() {
+			Ciaza8Module modul = new Ciaza8Module();
+			Page1 page = (Page1)modul.control.Controls[0];
+			page.checkBoxCiazaMnoga.Checked = true;
+			Assert.Equal(true, modul.GetProperty(CiazaDataModule.CIAZA_MNOGA));
+			Assert.True(((CiazaDataModule)modul.data).IsCiazaMnoga());
+			Page1 nowa = new Page1();
+			modul.data.SetData(nowa);
+			Assert.True(nowa.checkBoxCiazaMnoga.Checked);
+			nowa.Dispose();
+			modul.Dispose(true);
+		}
+
+		[Fact]
+		public void ZamkniecieZwalniaStroneIDane() {
+			Ciaza8Module modul = new Ciaza8Module();
+			Control page = modul.control.Controls[0];
+			modul.Dispose(true);
+			Assert.True(page.IsDisposed);
+			Assert.Null(modul.data);
+		}
 	}
 }

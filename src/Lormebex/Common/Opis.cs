@@ -55,7 +55,7 @@ namespace Lormebex.Common
 			// 
 			this.DataBadania.Location = new System.Drawing.Point(88, 8);
 			this.DataBadania.Name = "DataBadania";
-			this.DataBadania.Size = new System.Drawing.Size(200, 20);
+			this.DataBadania.Size = new System.Drawing.Size(229, 20);
 			this.DataBadania.TabIndex = 1;
 			this.DataBadania.ValueChanged += new System.EventHandler(this.DataBadania_ValueChanged);
 			// 
