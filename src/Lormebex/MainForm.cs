@@ -10,7 +10,6 @@ namespace Lormebex
 	/// </summary>
 	public class MainForm : Form
 	{
-		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.Button buttonDrukuj;
 		private AbstractModule modul;
 
@@ -23,21 +22,6 @@ namespace Lormebex
 			this.modul.control.Dock = DockStyle.Fill;
 			this.Controls.Add(this.modul.control);
 			this.Controls.SetChildIndex(this.modul.control, 0);
-		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				if (components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose(disposing);
 		}
 
 		#region Windows Form Designer generated code

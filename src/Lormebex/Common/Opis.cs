@@ -8,7 +8,6 @@ namespace Lormebex.Common
 	/// </summary>
 	public class Opis : UserControl
 	{
-		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.Label labelDataBadania;
 		public DateTimePicker DataBadania;
 		public event DataBadaniaChanged DataBadaniaChanged;
@@ -17,21 +16,6 @@ namespace Lormebex.Common
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
-		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				if (components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose(disposing);
 		}
 
 		#region Component Designer generated code

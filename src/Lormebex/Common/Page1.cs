@@ -9,7 +9,6 @@ namespace Lormebex.Common
 	/// </summary>
 	public class Page1 : UserControl
 	{
-		private System.ComponentModel.Container components = null;
 		public Opis Opis;
 		protected GroupBox OpisGroup;
 		protected GroupBox AparatGroup;
@@ -20,21 +19,6 @@ namespace Lormebex.Common
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
-		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				if (components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose(disposing);
 		}
 
 		#region Component Designer generated code
