@@ -96,9 +96,16 @@ namespace Lormebex.Tests {
 			};
 			zegar.Start();
 			okno.ActiveControl = page.CiazaNumer;
-			zegar.Dispose();
 			Assert.Equal("Zmieniono datę", komunikat);
 			Assert.Equal(badanie.AddYears(-1).AddDays(10), page.OstatniaMiesiaczka.Value);
+
+			komunikat = null;
+			okno.ActiveControl = page.DataTransferu;
+			page.DataTransferu.Value = badanie.AddHours(15);
+			okno.ActiveControl = page.CiazaNumer;
+			zegar.Dispose();
+			Assert.Null(komunikat);
+			Assert.Equal(badanie.AddHours(15), page.DataTransferu.Value);
 		}
 
 		[Fact]

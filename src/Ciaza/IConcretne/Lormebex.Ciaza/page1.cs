@@ -527,7 +527,7 @@ namespace Lormebex.Ciaza
 		private void checkDateAndCorrectFutureDate (DateTimePicker datePicker)
 		{
 			Boolean existFutureData = true;
-			while (datePicker.Value > this.Opis.DataBadania.Value)
+			while (datePicker.Value.Date > this.Opis.DataBadania.Value.Date)
 			{
 				existFutureData = false;
 				datePicker.Value = datePicker.Value.Date.AddYears(-1);
