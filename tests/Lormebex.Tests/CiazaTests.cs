@@ -51,7 +51,7 @@ namespace Lormebex.Tests {
 		[Fact]
 		public void WiekWgDatyPorodu() {
 			Page1 page = Strona();
-			page.radioButton1.Checked = true;
+			page.radioButtonPorod.Checked = true;
 			page.dataZnanaPorodu.Value = new DateTime(2026, 10, 8);
 			Assert.Equal("9 + 5", page.WiekCiazowy.Text);
 			Assert.Equal(Termin(2026, 10, 8), page.NaegelTermin.Text);
@@ -115,7 +115,7 @@ namespace Lormebex.Tests {
 			page.DataTransferu.Value = new DateTime(2026, 2, 1);
 			page.dataZnanaPorodu.Value = new DateTime(2026, 10, 1);
 			page.CiazaNumer.Value = 3;
-			page.radioButton1.Checked = true;
+			page.radioButtonPorod.Checked = true;
 			Ciaza8DataModule data = new Ciaza8DataModule();
 			data.Initialize();
 			data.GetData(page);
@@ -127,7 +127,7 @@ namespace Lormebex.Tests {
 			Assert.Equal(new DateTime(2026, 1, 1), nowa.OstatniaMiesiaczka.Value.Date);
 			Assert.Equal(new DateTime(2026, 2, 1), nowa.DataTransferu.Value.Date);
 			Assert.Equal(3, (int)nowa.CiazaNumer.Value);
-			Assert.True(nowa.radioButton1.Checked);
+			Assert.True(nowa.radioButtonPorod.Checked);
 			Assert.False(nowa.radioButtonMiesiaczka.Checked);
 			Assert.Equal("10 + 5", nowa.WiekCiazowy.Text);
 
@@ -155,7 +155,7 @@ namespace Lormebex.Tests {
 			Assert.StartsWith("Data badania: " + badanie.ToString("d"), raport);
 			Assert.Contains("Aktualny wiek ciążowy wg ostatniej miesiączki: 9 + 5 tyg.", raport);
 			Assert.Contains("Termin porodu wg Naegelego: " + Termin(2026, 10, 8), raport);
-			page.radioButton1.Checked = true;
+			page.radioButtonPorod.Checked = true;
 			Assert.Contains("Aktualny wiek ciążowy wg daty porodu: 9 + 5 tyg.", Raport(data, page));
 			page.radioButtonTransfer.Checked = true;
 			raport = Raport(data, page);

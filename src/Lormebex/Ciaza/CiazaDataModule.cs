@@ -13,7 +13,7 @@ namespace Lormebex.Ciaza {
         public static readonly string NAEGEL_TERMIN   = "naegel_termin";
         public static readonly string TRANSFER_DATA   = "datatrans";
         public static readonly string POROD_DATA      = "dataporod";
-        public static readonly string BADANIE2_RADIO  = "terminradio";
+        public static readonly string TERMIN_RADIO    = "terminradio";
         public static readonly string NUMER_PORODU    = "porodnumer";
        
         public static DateTime UnknownDate = new DateTime(1900, 1, 1);
@@ -41,7 +41,7 @@ namespace Lormebex.Ciaza {
             this[NAEGEL_TERMIN] = "";
        this[TRANSFER_DATA] = DateTime.Now;
             this[POROD_DATA] = DateTime.Now;
-            this[BADANIE2_RADIO] =2;
+            this[TERMIN_RADIO] =2;
             
        
 		}
@@ -62,7 +62,7 @@ namespace Lormebex.Ciaza {
                 this[NAEGEL_TERMIN] = page.NaegelTermin.Text;
                 this[TRANSFER_DATA] = page.DataTransferu.Value;
                 this[POROD_DATA] = page.dataZnanaPorodu.Value;
-                this[BADANIE2_RADIO] = GetRadioData(page);
+                this[TERMIN_RADIO] = GetRadioData(page);
            
 
             }
@@ -83,7 +83,7 @@ namespace Lormebex.Ciaza {
                 page.NaegelTermin.Text = GetString(NAEGEL_TERMIN);
                 page.DataTransferu.Value = GetDateTime(TRANSFER_DATA);
                 page.dataZnanaPorodu.Value = GetDateTime(POROD_DATA);
-                SetRadioData(BADANIE2_RADIO, page);
+                SetRadioData(TERMIN_RADIO, page);
                 page.checkBoxCiazaMnoga.Checked = IsCiazaMnoga();
 
             }
@@ -94,7 +94,7 @@ namespace Lormebex.Ciaza {
             render = base.FillRender(render);
             
             render.NewLine();
-            int i = GetInt(BADANIE2_RADIO);
+            int i = GetInt(TERMIN_RADIO);
             if (i == 2) {
                 if (CiazaDataModule.UnknownDate.Equals(GetDateTime(OM_KEY))) {
                     render.Write("Data ostatniej miesiączki nieznana.");

@@ -32,7 +32,7 @@ namespace Lormebex.Ciaza
 		public Hashtable nrCiazy2DataMiesiaczki;
 		public DateTimePicker dataZnanaPorodu;
 		public Label label5;
-		public RadioButton radioButton1;
+		public RadioButton radioButtonPorod;
 		public Hashtable nrCiazy2DataTransferu;
 		public Hashtable nrCiazy2DataPorodu;
 		public Hashtable nrCiazy2WybranyTypDaty;
@@ -101,7 +101,7 @@ namespace Lormebex.Ciaza
 			this.checkBoxCiazaMnoga = new System.Windows.Forms.CheckBox();
 			this.dataZnanaPorodu = new System.Windows.Forms.DateTimePicker();
 			this.label5 = new System.Windows.Forms.Label();
-			this.radioButton1 = new System.Windows.Forms.RadioButton();
+			this.radioButtonPorod = new System.Windows.Forms.RadioButton();
 			this.OpisGroup.SuspendLayout();
 			this.AparatGroup.SuspendLayout();
 			this.groupBoxOpcjeBadania.SuspendLayout();
@@ -287,18 +287,18 @@ namespace Lormebex.Ciaza
 			this.label5.Text = "Przewidywana data porodu";
 			this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// radioButton1
+			// radioButtonPorod
 			// 
-			this.radioButton1.Location = new System.Drawing.Point(248, 521);
-			this.radioButton1.Name = "radioButton1";
-			this.radioButton1.Size = new System.Drawing.Size(112, 24);
-			this.radioButton1.TabIndex = 19;
-			this.radioButton1.Text = "wg daty porodu";
-			this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButtonTransfer_CheckedChanged);
+			this.radioButtonPorod.Location = new System.Drawing.Point(248, 521);
+			this.radioButtonPorod.Name = "radioButtonPorod";
+			this.radioButtonPorod.Size = new System.Drawing.Size(112, 24);
+			this.radioButtonPorod.TabIndex = 19;
+			this.radioButtonPorod.Text = "wg daty porodu";
+			this.radioButtonPorod.CheckedChanged += new System.EventHandler(this.radioButtonTransfer_CheckedChanged);
 			// 
 			// Page1
 			// 
-			this.Controls.Add(this.radioButton1);
+			this.Controls.Add(this.radioButtonPorod);
 			this.Controls.Add(this.dataZnanaPorodu);
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.checkBoxCiazaMnoga);
@@ -337,7 +337,7 @@ namespace Lormebex.Ciaza
 			this.Controls.SetChildIndex(this.checkBoxCiazaMnoga, 0);
 			this.Controls.SetChildIndex(this.label5, 0);
 			this.Controls.SetChildIndex(this.dataZnanaPorodu, 0);
-			this.Controls.SetChildIndex(this.radioButton1, 0);
+			this.Controls.SetChildIndex(this.radioButtonPorod, 0);
 			this.OpisGroup.ResumeLayout(false);
 			this.AparatGroup.ResumeLayout(false);
 			this.groupBoxOpcjeBadania.ResumeLayout(false);
@@ -357,15 +357,15 @@ namespace Lormebex.Ciaza
 			}
 			else
 			{
-				DateTime date1 = this.Opis.DataBadania.Value.Date;
-				DateTime date2 = this.OstatniaMiesiaczka.Value.Date;
-				DateTime date3 = this.DataTransferu.Value.Date;
-				DateTime date4 = this.dataZnanaPorodu.Value.Date;
-				date3 = date3.AddDays(-14);
+				DateTime dataBadania = this.Opis.DataBadania.Value.Date;
+				DateTime dataMiesiaczki = this.OstatniaMiesiaczka.Value.Date;
+				DateTime dataTransferu = this.DataTransferu.Value.Date;
+				DateTime dataPorodu = this.dataZnanaPorodu.Value.Date;
+				dataTransferu = dataTransferu.AddDays(-14);
 				TimeSpan timeSpan = new TimeSpan(1, 0, 0); /* Ustawienie na nieprawidlowa wartosc */
 				if (this.radioButtonMiesiaczka.Checked)
 				{
-					timeSpan = date1.Subtract(date2);
+					timeSpan = dataBadania.Subtract(dataMiesiaczki);
 					int days = timeSpan.Days;
 					if (days >= 0)
 					{
@@ -381,7 +381,7 @@ namespace Lormebex.Ciaza
 				}
 				else if (this.radioButtonTransfer.Checked)
 				{
-					timeSpan = date1.Subtract(date3);
+					timeSpan = dataBadania.Subtract(dataTransferu);
 					int days = timeSpan.Days;
 					if (days >= 0)
 					{
@@ -397,7 +397,7 @@ namespace Lormebex.Ciaza
 				}
 				else
 				{
-					timeSpan = date1.Subtract(date4);
+					timeSpan = dataBadania.Subtract(dataPorodu);
 					int days = timeSpan.Days + 280;
 					if (days >= 0)
 					{
@@ -426,21 +426,21 @@ namespace Lormebex.Ciaza
 				this.NaegelTermin.Text = "";
 				return;
 			}
-			DateTime miesiaczkaZmiennaZwracanaPrzezIfa;
+			DateTime miesiaczka;
 			if (this.radioButtonMiesiaczka.Checked)
 			{
-				miesiaczkaZmiennaZwracanaPrzezIfa = this.OstatniaMiesiaczka.Value;
+				miesiaczka = this.OstatniaMiesiaczka.Value;
 			}
 			else if (this.radioButtonTransfer.Checked)
 			{
-				miesiaczkaZmiennaZwracanaPrzezIfa = this.DataTransferu.Value.AddDays(-14.0);
+				miesiaczka = this.DataTransferu.Value.AddDays(-14.0);
 			}
 			else
 			{
-				miesiaczkaZmiennaZwracanaPrzezIfa = this.dataZnanaPorodu.Value.AddDays(-280.0);
+				miesiaczka = this.dataZnanaPorodu.Value.AddDays(-280.0);
 			}
-			miesiaczkaZmiennaZwracanaPrzezIfa = miesiaczkaZmiennaZwracanaPrzezIfa.AddDays(280.0);
-			this.NaegelTermin.Text = miesiaczkaZmiennaZwracanaPrzezIfa.ToString("yyyy/MM/dd");
+			miesiaczka = miesiaczka.AddDays(280.0);
+			this.NaegelTermin.Text = miesiaczka.ToString("yyyy/MM/dd");
 		}
 		public void DataBadania_ValueChanged(object sender, System.EventArgs e)
 		{
@@ -526,13 +526,13 @@ namespace Lormebex.Ciaza
 
 		private void checkDateAndCorrectFutureDate (DateTimePicker datePicker)
 		{
-			Boolean existFutureData = true;
+			Boolean noFutureDate = true;
 			while (datePicker.Value.Date > this.Opis.DataBadania.Value.Date)
 			{
-				existFutureData = false;
+				noFutureDate = false;
 				datePicker.Value = datePicker.Value.Date.AddYears(-1);
 			}
-			if (!existFutureData)
+			if (!noFutureDate)
 			{
 				MessageBox.Show("Ustawiona data była datą z przyszłości. Rok został ustawiony na datę przeszłą", "Zmieniono datę");
 			}
