@@ -18,7 +18,7 @@ namespace Lormebex.Ciaza {
             if (val is bool) {
                 this.ciazaMnoga =(bool) val;
                 if (data != null) {
-                    ((AbstractDataModule)data)[CiazaDataModule.CIAZA_MNOGA] = this.ciazaMnoga;
+                    data[CiazaDataModule.CIAZA_MNOGA] = this.ciazaMnoga;
                 }
             }
 

@@ -372,7 +372,7 @@ namespace Lormebex.Ciaza
 						int weeks = days / 7;
 						days = days % 7;
 						this.WiekCiazowy.Text = weeks.ToString() + " + " + days.ToString();
-						this.Weeks = weeks + (double)days / 7.0;
+						this.Weeks = weeks + days / 7.0;
 					}
 					else
 					{
@@ -388,7 +388,7 @@ namespace Lormebex.Ciaza
 						int weeks = days / 7;
 						days = days % 7;
 						this.WiekCiazowy.Text = weeks.ToString() + " + " + days.ToString();
-						this.Weeks = weeks + (double)days / 7.0;
+						this.Weeks = weeks + days / 7.0;
 					}
 					else
 					{
@@ -404,7 +404,7 @@ namespace Lormebex.Ciaza
 						int weeks = days / 7;
 						days = days % 7;
 						this.WiekCiazowy.Text = weeks.ToString() + " + " + days.ToString();
-						this.Weeks = weeks + (double)days / 7.0;
+						this.Weeks = weeks + days / 7.0;
 					}
 					else
 					{
